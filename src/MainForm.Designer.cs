@@ -328,6 +328,7 @@ namespace GetData
             this.drpThrid.FormattingEnabled = true;
             this.drpThrid.Location = new System.Drawing.Point(315, 22);
             this.drpThrid.Name = "drpThrid";
+            this.drpThrid.MouseMove += new System.Windows.Forms.MouseEventHandler(this.drpThrid_MouseMove);
             this.drpThrid.Size = new System.Drawing.Size(121, 20);
             this.drpThrid.TabIndex = 28;
             // 
@@ -336,6 +337,7 @@ namespace GetData
             this.drpChild.FormattingEnabled = true;
             this.drpChild.Location = new System.Drawing.Point(201, 22);
             this.drpChild.Name = "drpChild";
+            this.drpChild.MouseMove += new System.Windows.Forms.MouseEventHandler(this.drpChild_MouseMove);
             this.drpChild.Size = new System.Drawing.Size(108, 20);
             this.drpChild.TabIndex = 27;
             this.drpChild.SelectedIndexChanged += new System.EventHandler(this.drpChild_SelectedIndexChanged);
@@ -345,6 +347,7 @@ namespace GetData
             this.drpParent.FormattingEnabled = true;
             this.drpParent.Location = new System.Drawing.Point(84, 22);
             this.drpParent.Name = "drpParent";
+            this.drpParent.MouseMove += new System.Windows.Forms.MouseEventHandler(this.drpParent_MouseMove);
             this.drpParent.Size = new System.Drawing.Size(111, 20);
             this.drpParent.TabIndex = 26;
             this.drpParent.SelectedIndexChanged += new System.EventHandler(this.drpParent_SelectedIndexChanged);
@@ -396,6 +399,7 @@ namespace GetData
             this.drpThrid1.FormattingEnabled = true;
             this.drpThrid1.Location = new System.Drawing.Point(321, 24);
             this.drpThrid1.Name = "drpThrid1";
+            this.drpThrid1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.drpThrid1_MouseMove);
             this.drpThrid1.Size = new System.Drawing.Size(121, 20);
             this.drpThrid1.TabIndex = 73;
             // 
@@ -405,6 +409,7 @@ namespace GetData
             this.drpChild1.FormattingEnabled = true;
             this.drpChild1.Location = new System.Drawing.Point(208, 24);
             this.drpChild1.Name = "drpChild1";
+            this.drpChild1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.drpChild1_MouseMove);
             this.drpChild1.Size = new System.Drawing.Size(108, 20);
             this.drpChild1.TabIndex = 72;
             this.drpChild1.SelectedIndexChanged += new System.EventHandler(this.drpChild1_SelectedIndexChanged);
@@ -416,6 +421,7 @@ namespace GetData
             this.drpParent1.ItemHeight = 12;
             this.drpParent1.Location = new System.Drawing.Point(94, 24);
             this.drpParent1.Name = "drpParent1";
+            this.drpParent1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.drpParent1_MouseMove);
             this.drpParent1.Size = new System.Drawing.Size(108, 20);
             this.drpParent1.TabIndex = 71;
             this.drpParent1.SelectedIndexChanged += new System.EventHandler(this.drpParent1_SelectedIndexChanged);

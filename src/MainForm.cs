@@ -205,6 +205,7 @@ namespace GetData
         /// <param name="msg"></param>
         private void addMsg(string msg)
         {
+            WriteLog(msg);
         }
 
 
@@ -214,6 +215,20 @@ namespace GetData
         /// <param name="msg"></param>
         private void addMsgError(string msg)
         {
+            WriteLog("[错误] " + msg);
+        }
+
+        private static readonly object logLock = new object();
+
+        /// <summary>
+        /// Appends the line, with its time, to log.txt in AppConfig.BIN_PATH.
+        /// </summary>
+        private void WriteLog(string line)
+        {
+            lock (logLock)
+            {
+                File.AppendAllText(Path.Combine(AppConfig.BIN_PATH, "log.txt"), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + line + Environment.NewLine);
+            }
         }
 
         /// <summary>

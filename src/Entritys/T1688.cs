@@ -1,3 +1,5 @@
+using Content = GetData.SameDetail.content;
+
 namespace GetData.Entritys
 {
     /// <summary>

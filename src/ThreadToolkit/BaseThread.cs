@@ -1,0 +1,93 @@
+using System.Threading;
+
+namespace ThreadToolkit
+{
+    /// <summary>
+    /// 消息类型
+    /// </summary>
+    public enum MsgType
+    {
+        msg,
+        error,
+        startone,
+        finishOne,
+        SetTotal,
+        Lable1,
+        Lable2,
+        Lable3,
+        finish1,
+        finish2,
+        finish3
+    }
+
+    public delegate void AddTextDelegate(string msg, MsgType type, int taskNum);
+
+    public delegate void ThreadHandle();
+
+    /// <summary>
+    /// A background thread that raises ThreadEvent again and again, milliontimes ms apart, until
+    /// stopped. Suspend and resume pause it between runs.
+    /// </summary>
+    public class BaseThread
+    {
+        private readonly int _milliontimes;
+        private readonly ManualResetEvent _running = new ManualResetEvent(true);
+        private readonly ManualResetEvent _stopped = new ManualResetEvent(false);
+        private Thread _thread;
+
+        public event ThreadHandle ThreadEvent;
+
+        public BaseThread(int milliontimes)
+        {
+            _milliontimes = milliontimes;
+        }
+
+        public void StartThread()
+        {
+            _stopped.Reset();
+            _running.Set();
+            _thread = new Thread(Run);
+            _thread.IsBackground = true;
+            _thread.Start();
+        }
+
+        /// <summary>
+        /// Returns at once; a run in progress finishes, and no other follows.
+        /// </summary>
+        public void StopThread()
+        {
+            _stopped.Set();
+            _running.Set();
+        }
+
+        public void SuspendThread()
+        {
+            _running.Reset();
+        }
+
+        public void ResumeThread()
+        {
+            _running.Set();
+        }
+
+        private void Run()
+        {
+            while (true)
+            {
+                _running.WaitOne();
+                if (_stopped.WaitOne(0))
+                {
+                    return;
+                }
+                if (ThreadEvent != null)
+                {
+                    ThreadEvent();
+                }
+                if (_stopped.WaitOne(_milliontimes))
+                {
+                    return;
+                }
+            }
+        }
+    }
+}
