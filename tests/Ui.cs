@@ -26,20 +26,25 @@ static class Ui
     }
 
     /// <summary>
-    /// Runs action on this thread, closing each message box it shows; returns their texts.
+    /// Runs action on this thread, closing each message box shown meanwhile; returns their texts.
     /// </summary>
     public static List<string> Messages(Action action)
     {
         List<string> texts = new List<string>();
+        HashSet<Form> answered = new HashSet<Form>();
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += (s, e) =>
         {
             foreach (Form form in new ArrayList(Application.OpenForms))
             {
-                if (form.GetType().Name == "MessageBoxForm")
+                if (form.GetType().Name == "MessageBoxForm" && form.IsHandleCreated && answered.Add(form))
                 {
-                    texts.Add((string)form.GetType().GetField("msgbox_text", Members).GetValue(form));
-                    form.Close();
+                    lock (texts)
+                    {
+                        texts.Add((string)form.GetType().GetField("msgbox_text", Members).GetValue(form));
+                    }
+                    // A worker thread's box is closed on its own thread.
+                    form.BeginInvoke(new MethodInvoker(form.Close));
                 }
             }
         };

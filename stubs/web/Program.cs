@@ -292,7 +292,7 @@ namespace WebStandIn
             {
                 foreach (string[] top in styles.GroupBy(s => s[0]).Select(g => g.First()))
                 {
-                    html.Append("<span class=\"cat \"><a href=\"#\" data-value=\"" + top[0] + "\">" + top[1] + "</a></span>\n");
+                    html.Append("<span class=\"cat \"><a data-value=\"" + top[0] + "\" href=\"#\">" + top[1] + "</a></span>\n");
                 }
                 return Page(html.ToString());
             }
@@ -304,7 +304,7 @@ namespace WebStandIn
             foreach (IGrouping<string, string[]> group in styles.Where(s => s[0] == cat).GroupBy(s => s[2]))
             {
                 html.Append("<tr><td><p class=\"title\">" + group.Key + "</p><div class=\"cats\">");
-                html.Append(string.Concat(group.Select(s => "<span class=\"cat \"><a href=\"#\" data-value=\"" + s[3] + "\">" + s[4] + "</a></span>")));
+                html.Append(string.Concat(group.Select(s => "<span class=\"cat \"><a data-value=\"" + s[3] + "\" href=\"#\">" + s[4] + "</a></span>")));
                 html.Append("</div></td></tr>\n");
             }
             return Page(html.Append("</tbody></table>\n").ToString());
