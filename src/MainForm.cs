@@ -945,7 +945,7 @@ namespace GetData
 
         private static void KillJs()
         {
-            Process[] processes = Process.GetProcesses();
+            Process[] processes = Process.GetProcessesByName("phantomjs");
             foreach (Process process in processes)
             {
                 if (process.ProcessName == "phantomjs")

@@ -99,6 +99,7 @@ public class MiningTests
         List<string> messages = Ui.Messages(() =>
         {
             start.PerformClick();
+            Assert.True(Ui.WaitFor(() => progress.Value == 1, 10));
             start.PerformClick();
             Assert.Equal("继续", start.Text);
             Ui.WaitFor(() => false, 2);

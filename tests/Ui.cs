@@ -37,13 +37,16 @@ static class Ui
         {
             foreach (Form form in new ArrayList(Application.OpenForms))
             {
-                if (form.GetType().Name == "MessageBoxForm" && form.IsHandleCreated && answered.Add(form))
+                if (form.GetType().Name == "MessageBoxForm" && form.IsHandleCreated && form.Visible)
                 {
-                    lock (texts)
+                    if (answered.Add(form))
                     {
-                        texts.Add((string)form.GetType().GetField("msgbox_text", Members).GetValue(form));
+                        lock (texts)
+                        {
+                            texts.Add((string)form.GetType().GetField("msgbox_text", Members).GetValue(form));
+                        }
                     }
-                    // A worker thread's box is closed on its own thread.
+                    // Asked again on each tick until it is gone; a worker thread's box closes on its own thread.
                     form.BeginInvoke(new MethodInvoker(form.Close));
                 }
             }
