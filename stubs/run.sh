@@ -13,6 +13,7 @@ export HOSTS_LOG=${HOSTS_LOG:-$stubs/hosts.log}
 mono "$stubs/web/bin/Debug/net48/WebStandIn.exe" "$port" "$stubs/data" > "$stubs/web.log" 2>&1 &
 web=$!
 trap 'kill $web 2>/dev/null' EXIT
+trap 'exit 143' INT TERM
 for i in $(seq 50); do
     (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break
     sleep 0.2

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using FarsiLibrary.Win.Controls;
@@ -15,6 +16,19 @@ public class GetDataWindowTests
         return window;
     }
 
+    private static GetData.GetData OpenOffline(string dest, string xls)
+    {
+        GetData.GetData window = OpenWindow("OffLine");
+        Ui.Get<TextBox>(window, "txtDest").Text = dest;
+        Ui.Get<TextBox>(window, "txtOpen").Text = Ui.Data(xls);
+        return window;
+    }
+
+    private static List<string> ClickGetData(GetData.GetData window)
+    {
+        return Ui.Messages(() => Ui.Get<Button>(window, "btnGetData").PerformClick());
+    }
+
     private static string[] Lines(string folder, string ticker)
     {
         return File.ReadAllLines(Path.Combine(folder, ticker + ".txt"));
@@ -29,7 +43,7 @@ public class GetDataWindowTests
         Ui.Get<FADatePicker>(window, "faDatePickerEnd").SelectedDateTime = new DateTime(2024, 1, 3);
         Ui.Get<TextBox>(window, "txtDest").Text = dest;
 
-        Assert.Empty(Ui.Messages(() => Ui.Get<Button>(window, "btnGetData").PerformClick()));
+        Assert.Empty(ClickGetData(window));
 
         Assert.Equal(new[] { "fvlad,D,20240102,000000,5010,5150,4980,5100,241500,1234567890", "fvlad,D,20240103,000000,5110,5130,5040,5070,216900,1100000000" }, Lines(dest, "fvlad"));
         Assert.Equal(new[] { "khvdrv,D,20240102,000000,2090,2160,2080,2140,461300,987654321", "khvdrv,D,20240103,000000,2150,2210,2140,2190,459800,1010000000" }, Lines(dest, "khvdrv"));
@@ -40,11 +54,9 @@ public class GetDataWindowTests
     public void Offline_reads_the_first_layout()
     {
         string dest = Ui.NewFolder();
-        GetData.GetData window = OpenWindow("OffLine");
-        Ui.Get<TextBox>(window, "txtDest").Text = dest;
-        Ui.Get<TextBox>(window, "txtOpen").Text = Ui.Data("layout1.xls");
+        GetData.GetData window = OpenOffline(dest, "layout1.xls");
 
-        Assert.Empty(Ui.Messages(() => Ui.Get<Button>(window, "btnGetData").PerformClick()));
+        Assert.Empty(ClickGetData(window));
 
         Assert.Equal(new[] { "fvlad,D,20240102,000000,5010,5150,4980,5100,241500,812" }, Lines(dest, "fvlad"));
         Assert.Equal(new[] { "khvdrv,D,20240102,000000,2090,2160,2080,2140,461300,1530" }, Lines(dest, "khvdrv"));
@@ -55,11 +67,9 @@ public class GetDataWindowTests
     public void Offline_reads_the_second_layout()
     {
         string dest = Ui.NewFolder();
-        GetData.GetData window = OpenWindow("OffLine");
-        Ui.Get<TextBox>(window, "txtDest").Text = dest;
-        Ui.Get<TextBox>(window, "txtOpen").Text = Ui.Data("layout2.xls");
+        GetData.GetData window = OpenOffline(dest, "layout2.xls");
 
-        Assert.Empty(Ui.Messages(() => Ui.Get<Button>(window, "btnGetData").PerformClick()));
+        Assert.Empty(ClickGetData(window));
 
         Assert.Equal(new[] { "fvlad,D,20240103,000000,5110,5130,5040,5070,216900,640" }, Lines(dest, "fvlad"));
         window.Close();
@@ -69,11 +79,9 @@ public class GetDataWindowTests
     public void Offline_refuses_a_header_that_fits_neither_layout()
     {
         string dest = Ui.NewFolder();
-        GetData.GetData window = OpenWindow("OffLine");
-        Ui.Get<TextBox>(window, "txtDest").Text = dest;
-        Ui.Get<TextBox>(window, "txtOpen").Text = Ui.Data("invalid.xls");
+        GetData.GetData window = OpenOffline(dest, "invalid.xls");
 
-        Assert.Equal(new[] { "Selected Excel file has invalid format" }, Ui.Messages(() => Ui.Get<Button>(window, "btnGetData").PerformClick()));
+        Assert.Equal(new[] { "Selected Excel file has invalid format" }, ClickGetData(window));
 
         Assert.Empty(Directory.GetFiles(dest));
         Assert.True(Ui.Get<Button>(window, "btnGetData").Enabled);
@@ -84,15 +92,13 @@ public class GetDataWindowTests
     public void Options_pick_name_yesterday_last_trade_and_keep_Farsi()
     {
         string dest = Ui.NewFolder();
-        GetData.GetData window = OpenWindow("OffLine");
-        Ui.Get<TextBox>(window, "txtDest").Text = dest;
-        Ui.Get<TextBox>(window, "txtOpen").Text = Ui.Data("layout1.xls");
+        GetData.GetData window = OpenOffline(dest, "layout1.xls");
         Ui.Get<ComboBox>(window, "cmbTicker").SelectedItem = "نام";
         Ui.Get<ComboBox>(window, "cmbOpen").SelectedItem = "قیمت دیروز";
         Ui.Get<ComboBox>(window, "cmbClose").SelectedItem = "قیمت آخرین معامله";
         Ui.Get<CheckBox>(window, "chkEnglish").Checked = false;
 
-        Assert.Empty(Ui.Messages(() => Ui.Get<Button>(window, "btnGetData").PerformClick()));
+        Assert.Empty(ClickGetData(window));
 
         Assert.Equal(new[] { "فولاد مبارکه,D,20240102,000000,5000,5150,4980,5120,241500,812" }, Lines(dest, "فولاد مبارکه"));
         Assert.Equal("chgyshkhfmn", window.Farsi2English("چگیشخفمن 12"));

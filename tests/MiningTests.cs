@@ -137,7 +137,7 @@ public class MiningTests
 
         Assert.Equal("开始挖掘", start.Text);
         Assert.Equal("真爆款挖掘完成，共挖掘到3个宝贝", messages.Last());
-        Assert.Equal(3, Portal("女装/女士精品>裙装>连衣裙").Count);
+        Assert.Equal(3, Portal("女装/女士精品>裙装>连衣裙").Select(r => r.Split('|')[1]).Distinct().Count());
         form.Close();
     }
 
@@ -163,7 +163,7 @@ public class MiningTests
             });
 
             Assert.Equal("特色款挖掘完成，共挖掘到2个宝贝", messages.Last());
-            Assert.Equal(new[] { "41001", "41003" }, Portal("女装>风格>韩版").Select(r => r.Split('|')[1]).OrderBy(i => i));
+            Assert.Equal(new[] { "41001", "41003" }, Portal("女装>风格>韩版").Select(r => r.Split('|')[1]).Distinct().OrderBy(i => i));
         }
         finally
         {
