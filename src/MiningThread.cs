@@ -12,6 +12,7 @@ namespace GetData
     /// </summary>
     public abstract class MiningThread : BaseThreadObject
     {
+        private static readonly string[] fields = { "id", "title", "price", "sales", "shop" };
         private readonly MsgType finishType;
         private readonly string category;
         private int page;
@@ -50,7 +51,6 @@ namespace GetData
             foreach (Match item in items)
             {
                 string data = "user=" + Uri.EscapeDataString(AppConfig.UserName ?? "") + "&category=" + Uri.EscapeDataString(category);
-                string[] fields = { "id", "title", "price", "sales", "shop" };
                 for (int i = 0; i < fields.Length; i++)
                 {
                     data += "&" + fields[i] + "=" + Uri.EscapeDataString(item.Groups[i + 1].Value);

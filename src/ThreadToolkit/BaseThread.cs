@@ -33,7 +33,6 @@ namespace ThreadToolkit
         private readonly int _milliontimes;
         private readonly ManualResetEvent _running = new ManualResetEvent(true);
         private readonly ManualResetEvent _stopped = new ManualResetEvent(false);
-        private Thread _thread;
 
         public event ThreadHandle ThreadEvent;
 
@@ -46,9 +45,9 @@ namespace ThreadToolkit
         {
             _stopped.Reset();
             _running.Set();
-            _thread = new Thread(Run);
-            _thread.IsBackground = true;
-            _thread.Start();
+            Thread thread = new Thread(Run);
+            thread.IsBackground = true;
+            thread.Start();
         }
 
         /// <summary>

@@ -37,33 +37,29 @@ namespace ThreadToolkit
 
         public void Start()
         {
-            foreach (T item in _items.ToArray())
-            {
-                item.Start();
-            }
+            Each(item => item.Start());
         }
 
         public void Stop()
         {
-            foreach (T item in _items.ToArray())
-            {
-                item.Stop();
-            }
+            Each(item => item.Stop());
         }
 
         public void Suspend()
         {
-            foreach (T item in _items.ToArray())
-            {
-                item.SuspendThread();
-            }
+            Each(item => item.SuspendThread());
         }
 
         public void Resume()
         {
+            Each(item => item.ResumeThread());
+        }
+
+        private void Each(Action<T> action)
+        {
             foreach (T item in _items.ToArray())
             {
-                item.ResumeThread();
+                action(item);
             }
         }
 

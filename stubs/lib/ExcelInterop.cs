@@ -66,11 +66,11 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Worksheet
     {
-        private readonly List<object[]> _rows;
+        private readonly Cells _cells;
 
         public Worksheet(List<object[]> rows)
         {
-            _rows = rows;
+            _cells = new Cells(rows);
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public Cells Cells
         {
-            get { return new Cells(_rows); }
+            get { return _cells; }
         }
     }
 
