@@ -287,6 +287,7 @@ namespace GetData
                             }
                         }
                     }
+                    webContentSR.Close();
                     // Moving the start picker forward drives the loop, so after a run the picker
                     // shows the day after the end date. Its change event fires on every step.
                     faDatePickerStart.SelectedDateTime = faDatePickerStart.SelectedDateTime.AddDays(1);

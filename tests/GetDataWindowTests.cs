@@ -39,8 +39,8 @@ public class GetDataWindowTests
     {
         string dest = Ui.NewFolder();
         GetData.GetData window = OpenWindow("OnLine");
-        Ui.Get<FADatePicker>(window, "faDatePickerStart").SelectedDateTime = new DateTime(2024, 1, 2);
-        Ui.Get<FADatePicker>(window, "faDatePickerEnd").SelectedDateTime = new DateTime(2024, 1, 3);
+        Ui.Get<FADatePicker>(window, "faDatePickerStart").SelectedDateTime = new DateTime(2024, 1, 1);
+        Ui.Get<FADatePicker>(window, "faDatePickerEnd").SelectedDateTime = new DateTime(2024, 1, 4);
         Ui.Get<TextBox>(window, "txtDest").Text = dest;
 
         Assert.Empty(ClickGetData(window));
