@@ -105,6 +105,7 @@ namespace GetData
                 WebRequest req = WebRequest.Create("http://update.example/GetSoftList/GetData.aspx");
                 WebResponse wr = req.GetResponse();
                 Stream s1 = wr.GetResponseStream();
+                wr.Close();
                 WebRequest req2 = WebRequest.Create("http://update.example/GetSoftListXML/GetData.xml");
                 WebResponse wr2 = req2.GetResponse();
                 Stream s2 = wr2.GetResponseStream();
@@ -113,6 +114,7 @@ namespace GetData
                 // DTDs or entities.
                 xmldoc.XmlResolver = null;
                 xmldoc.Load(s2);
+                wr2.Close();
                 System.Xml.XmlNodeList xnl = xmldoc.SelectSingleNode("GetSoftResult").ChildNodes;
                 if (xnl != null)
                 {

@@ -19,8 +19,6 @@ public class MainFormTests
     public static MainForm Open()
     {
         AppConfig.BIN_PATH = AppDomain.CurrentDomain.BaseDirectory;
-        // Each form leaves its notice request open, and every request goes through the one proxy.
-        System.Net.ServicePointManager.DefaultConnectionLimit = 100;
         MainForm form = new MainForm();
         form.Show();
         return form;
