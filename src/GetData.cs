@@ -188,9 +188,10 @@ namespace GetData
                             string secondLine = webContentSR.ReadLine();
 
                             // Each table row starts with a line holding a "<tr>" marker; the loop
-                            // ends at the first line carrying neither marker, which is taken as
-                            // the end of the table.
-                            while (webContentSR.ReadLine().Contains("<tr>") || webContentSR.ReadLine().Contains("</tr><tr>"))
+                            // ends at the first line carrying neither marker, or at the end of the
+                            // page, which is taken as the end of the table.
+                            string rowLine;
+                            while ((rowLine = webContentSR.ReadLine()) != null && (rowLine.Contains("<tr>") || rowLine.Contains("</tr><tr>")))
                             {
                                 // The row spans 14 cell lines; cells 6, 7 and 10 are skipped, so
                                 // the other 11 fill tickerValues in page order, indexes 0 to 10.
@@ -203,10 +204,10 @@ namespace GetData
                                     {
                                         tickerValues[tickerIndex] = webContentSR.ReadLine();
                                         // Splitting on '>', '<' and ',' leaves the cell text at a
-                                        // fixed slot. A comma inside the text, as in a thousands
-                                        // separator, splits it further, and only the first group
-                                        // is kept.
-                                        sd = tickerValues[tickerIndex].Split('>', '<', ',');
+                                        // fixed slot. The number cells drop their thousands
+                                        // separators first and are not split on ',', so the
+                                        // whole number is kept.
+                                        sd = (i == 0 || i == 1) ? tickerValues[tickerIndex].Split('>', '<', ',') : tickerValues[tickerIndex].Replace(",", "").Split('>', '<');
                                         if (i == 0 || i == 1)
                                         {
                                             // The first two cells carry an extra tag around their
@@ -288,6 +289,7 @@ namespace GetData
                         }
                     }
                     webContentSR.Close();
+                    wc.Dispose();
                     // Moving the start picker forward drives the loop, so after a run the picker
                     // shows the day after the end date. Its change event fires on every step.
                     faDatePickerStart.SelectedDateTime = faDatePickerStart.SelectedDateTime.AddDays(1);
@@ -313,6 +315,8 @@ namespace GetData
         /// </summary>
         public void OfflineGetData(object sender, EventArgs e)
         {
+            Excel.Application xlObject = null;
+            Excel.Workbook xlFile = null;
             try
             {
                 Processing = true;
@@ -322,9 +326,9 @@ namespace GetData
                 Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
                 //Excel Object
-                Excel.Application xlObject = new Excel.Application();
+                xlObject = new Excel.Application();
                 // The workbook is opened read-only, which is the third argument.
-                Excel.Workbook xlFile = xlObject.Workbooks.Open(txtOpen.Text, 0, true, 5, "", "", true, Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
+                xlFile = xlObject.Workbooks.Open(txtOpen.Text, 0, true, 5, "", "", true, Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
                 Excel.Worksheet xlSheet = (Excel.Worksheet)xlFile.ActiveSheet;
 
                 // detect the file format
@@ -360,8 +364,8 @@ namespace GetData
                 if (!is_valid_file)
                 {
                     MessageBox.Show("Selected Excel file has invalid format", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    // Returning from inside try still runs the finally block, so the controls and
-                    // the culture are restored.
+                    // Returning from inside try still runs the finally block, so the workbook is
+                    // closed and the controls and the culture are restored.
                     return;
                 }
 
@@ -419,7 +423,7 @@ namespace GetData
                             tickerAllData += rowValues[6] + ",";
                         }
                         tickerAllData += rowValues[8] + ",";
-                        tickerAllData += rowValues[7];
+                        tickerAllData += rowValues[9];
                     }
                     else
                     {
@@ -461,7 +465,7 @@ namespace GetData
                             tickerAllData += rowValues[6] + ",";
                         }
                         tickerAllData += rowValues[8] + ",";
-                        tickerAllData += rowValues[7];
+                        tickerAllData += rowValues[9];
                     }
 
                     //Write Data
@@ -481,6 +485,16 @@ namespace GetData
             }
             finally
             {
+                // The workbook is closed without saving and Excel quits, whether the import
+                // succeeded or failed.
+                if (xlFile != null)
+                {
+                    xlFile.Close(false);
+                }
+                if (xlObject != null)
+                {
+                    xlObject.Quit();
+                }
                 enableControls(sender, e);
                 // The culture is set to fa-IR here no matter what it was before the import
                 // started, which matches the value set in Main.

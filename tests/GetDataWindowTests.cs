@@ -58,8 +58,8 @@ public class GetDataWindowTests
 
         Assert.Empty(ClickGetData(window));
 
-        Assert.Equal(new[] { "fvlad,D,20240102,000000,5010,5150,4980,5100,241500,812" }, Lines(dest, "fvlad"));
-        Assert.Equal(new[] { "khvdrv,D,20240102,000000,2090,2160,2080,2140,461300,1530" }, Lines(dest, "khvdrv"));
+        Assert.Equal(new[] { "fvlad,D,20240102,000000,5010,5150,4980,5100,241500,1234567890" }, Lines(dest, "fvlad"));
+        Assert.Equal(new[] { "khvdrv,D,20240102,000000,2090,2160,2080,2140,461300,987654321" }, Lines(dest, "khvdrv"));
         window.Close();
     }
 
@@ -71,7 +71,7 @@ public class GetDataWindowTests
 
         Assert.Empty(ClickGetData(window));
 
-        Assert.Equal(new[] { "fvlad,D,20240103,000000,5110,5130,5040,5070,216900,640" }, Lines(dest, "fvlad"));
+        Assert.Equal(new[] { "fvlad,D,20240103,000000,5110,5130,5040,5070,216900,1100000000" }, Lines(dest, "fvlad"));
         window.Close();
     }
 
@@ -100,7 +100,7 @@ public class GetDataWindowTests
 
         Assert.Empty(ClickGetData(window));
 
-        Assert.Equal(new[] { "فولاد مبارکه,D,20240102,000000,5000,5150,4980,5120,241500,812" }, Lines(dest, "فولاد مبارکه"));
+        Assert.Equal(new[] { "فولاد مبارکه,D,20240102,000000,5000,5150,4980,5120,241500,1234567890" }, Lines(dest, "فولاد مبارکه"));
         Assert.Equal("chgyshkhfmn", window.Farsi2English("چگیشخفمن 12"));
         window.Close();
     }

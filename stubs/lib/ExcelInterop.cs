@@ -22,6 +22,13 @@ namespace Microsoft.Office.Interop.Excel
         {
             get { return _workbooks; }
         }
+
+        /// <summary>
+        /// No Excel process runs here, so there is nothing to end.
+        /// </summary>
+        public void Quit()
+        {
+        }
     }
 
     public class Workbooks
@@ -61,6 +68,13 @@ namespace Microsoft.Office.Interop.Excel
         public object ActiveSheet
         {
             get { return _activeSheet; }
+        }
+
+        /// <summary>
+        /// Open reads the file whole and closes it, so there is nothing to save or release.
+        /// </summary>
+        public void Close(object SaveChanges)
+        {
         }
     }
 
