@@ -32,7 +32,7 @@ namespace GetData
         { 
             // The flag value passed to ClearMyTracksByProcess selects what gets cleared.
             // DelCacheAll passes a different value.
-            RunCmd("RunDll32.exe InetCpl.cpl,ClearMyTracksByProcess 2");
+            RunCmd("RunDll32.exe InetCpl.cpl,ClearMyTracksByProcess 8");
         }
 
         /// <summary>

@@ -33,6 +33,7 @@ namespace GetData
         private PhantomJSDriver browser1;
         public CookieContainer allCookie;
         private bool hasClose = false;
+        private bool loading2 = false;
         List<CategoryInfo2> CategoryList2;
         List<CategoryInfo> CategoryList;
         List<CategoryInfo2> thirdDrpData2;
@@ -592,8 +593,13 @@ namespace GetData
 
         private void btnStart2_Click(object sender, EventArgs e)
         {
-            // All selections are read before the state check, so pause and resume also throw if
-            // any list is empty.
+            // All selections are read before the state check, so pause and resume also stop at
+            // the message when the third list is empty.
+            if (drpThrid.SelectedItem == null)
+            {
+                MessageBox.Show("此一级类目没有可用的数据！");
+                return;
+            }
             string cat = ((CategoryInfo)drpThrid.SelectedItem).Link;
             string name2 = ((CategoryInfo)drpChild.SelectedItem).Name;
             string name1 = ((CategoryInfo)drpParent.SelectedItem).Name;
@@ -837,6 +843,7 @@ namespace GetData
         {
             this.Invoke(new MethodInvoker(() =>
             {
+                loading2 = false;
                 btnStart3.Text = "开始挖掘";
                 btnStart3.BackColor = SystemColors.ButtonFace;
                 drpParent1.Enabled = true;
@@ -1015,9 +1022,11 @@ namespace GetData
             else if (tabControl1.SelectedIndex == 2)
             {
                 // Tab 2 loads live pages through PhantomJS on a separate thread. The empty-list
-                // check stays true until loading finishes.
-                if (drpParent1.Items.Count == 0)
+                // check stays true until loading finishes, so loading2 keeps a second visit from
+                // starting another load meanwhile.
+                if (drpParent1.Items.Count == 0 && !loading2)
                 {
+                    loading2 = true;
                     new Thread(new ThreadStart(SartLoading)).Start();
                 }
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -8,7 +9,7 @@ using Xunit;
 
 public class MainFormTests
 {
-    private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+    public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
     private static readonly string NoticeFile = Path.Combine(Root, "stubs", "data", "notice.xml");
 
     public static string HostsLog
@@ -103,6 +104,10 @@ public class MainFormTests
 
         Assert.True(Ui.WaitFor(() => LogAfter(before).Length == 2, 10));
         Assert.Equal(new[] { "cmd.exe: RunDll32.exe InetCpl.cpl,ClearMyTracksByProcess 255", "RunDll32.exe InetCpl.cpl,ClearMyTracksByProcess 255" }, LogAfter(before));
+
+        ClearCache.DelCache();
+        Assert.True(Ui.WaitFor(() => LogAfter(before).Length == 4, 10));
+        Assert.Equal("RunDll32.exe InetCpl.cpl,ClearMyTracksByProcess 8", LogAfter(before)[3]);
         form.Close();
     }
 
@@ -135,6 +140,15 @@ public class MainFormTests
         Assert.Equal("上装", child.Text);
         Assert.Equal("http://list.taobao.com/itemlist/default.htm?cat=50011123", ((CategoryInfo)third.SelectedItem).Link);
         Assert.True(Ui.Get<Button>(form, "btnStart2").Enabled);
+
+        // A second-level category with no third level leaves the third list empty.
+        Ui.Get<List<CategoryInfo>>(form, "CategoryList").Add(new CategoryInfo { Id = 11, ParentId = 8, Name = "配饰" });
+        parent.SelectedIndex = 0;
+        parent.SelectedIndex = 1;
+        child.SelectedIndex = 1;
+        Assert.Null(third.SelectedItem);
+        Assert.Equal(new[] { "此一级类目没有可用的数据！" }, Ui.Messages(() => Ui.Get<Button>(form, "btnStart2").PerformClick()));
+        Assert.Equal("开始挖掘", Ui.Get<Button>(form, "btnStart2").Text);
 
         ToolTip tips = Ui.Get<ToolTip>(form, "toolTip1");
         foreach (string list in new[] { "drpParent", "drpChild", "drpThrid", "drpParent1", "drpChild1", "drpThrid1" })

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -147,10 +148,15 @@ public class MiningTests
         MainForm form = SignedIn();
         ComboBox parent = Ui.Get<ComboBox>(form, "drpParent1");
         Button start = Ui.Get<Button>(form, "btnStart3");
-        Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 2;
+        TabControl tabs = Ui.Get<TabControl>(form, "tabControl1");
+        tabs.SelectedIndex = 2;
+        // Leaving the tab and coming back while the lists load starts no second load.
+        tabs.SelectedIndex = 0;
+        tabs.SelectedIndex = 2;
         try
         {
             Assert.True(Ui.WaitFor(() => start.Enabled && start.Text == "开始挖掘", 60));
+            Assert.Single(Process.GetProcessesByName("phantomjs"));
             Assert.Equal(new[] { "女装", "男装" }, parent.Items.Cast<CategoryInfo2>().Select(c => c.Name));
             Assert.Equal(new[] { "风格", "款式" }, Ui.Get<ComboBox>(form, "drpChild1").Items.Cast<CategoryInfo2>().Select(c => c.Name));
             Assert.Equal("韩版", Ui.Get<ComboBox>(form, "drpThrid1").Text);
