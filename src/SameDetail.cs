@@ -717,10 +717,10 @@ namespace GetData
 
             MatchCollection m88 = Regex.Matches(pageSource, @"class=""gallery-album-title clearfix""([\s\S]*?)<li class=""gallery-album-title clearfix"">", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             // The last title has no title after it, so its section is bounded by the fixed marker
-            // text that follows it instead. This needs at least one title match; with none,
-            // indexing Count - 1 throws ArgumentOutOfRangeException. Regex.Escape keeps brackets,
-            // dots and other metacharacters in a title from being read as pattern syntax.
-            MatchCollection m89 = Regex.Matches(pageSource, @"<div class=""title"">" + Regex.Escape(m9888[m9888.Count - 1].Groups[1].Value) + "</div>([\\s\\S]*?)继续浏览下一个店铺", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            // text that follows it instead. With no title match there is no last section, and m89
+            // is that empty match list. Regex.Escape keeps brackets, dots and other
+            // metacharacters in a title from being read as pattern syntax.
+            MatchCollection m89 = m9888.Count == 0 ? m9888 : Regex.Matches(pageSource, @"<div class=""title"">" + Regex.Escape(m9888[m9888.Count - 1].Groups[1].Value) + "</div>([\\s\\S]*?)继续浏览下一个店铺", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
 
             // The lazy [\s\S]*? stops at the first </li> after the item marker, so each match is
@@ -763,7 +763,8 @@ namespace GetData
                         }
 
                         // m89 is computed once before the loop and reused for every item. Its
-                        // Count is 0 when the marker text does not follow the last title.
+                        // Count is 0 when there is no title or the marker text does not follow
+                        // the last title.
                         if (m89.Count > 0)
                         {
                             string sourcePiece222 = m89[0].Groups[1].Value;
