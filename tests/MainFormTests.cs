@@ -9,8 +9,7 @@ using Xunit;
 
 public class MainFormTests
 {
-    public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
-    private static readonly string NoticeFile = Path.Combine(Root, "stubs", "data", "notice.xml");
+    private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
 
     public static string HostsLog
     {
@@ -30,17 +29,26 @@ public class MainFormTests
     /// </summary>
     private static void WithNotice(string showMsg, string openUrl, string run, string showAd, Action action)
     {
-        string shipped = File.ReadAllText(NoticeFile);
-        File.WriteAllText(NoticeFile, "<GetSoftResult><Soft><IsShowMsg>" + showMsg + "</IsShowMsg><Msg>系统维护通知</Msg><IsOpenUrl>" + openUrl
+        WithStandInData("notice.xml", "<GetSoftResult><Soft><IsShowMsg>" + showMsg + "</IsShowMsg><Msg>系统维护通知</Msg><IsOpenUrl>" + openUrl
             + "</IsOpenUrl><OpenUrl>http://portal.example/notice</OpenUrl><IsRun>" + run + "</IsRun><IsShowAd>" + showAd
-            + "</IsShowAd><WebTitle1>广告一</WebTitle1><WebUrl1>http://portal.example/ad1</WebUrl1><WebTitle2>广告二</WebTitle2><WebUrl2>http://portal.example/ad2</WebUrl2></Soft></GetSoftResult>");
+            + "</IsShowAd><WebTitle1>广告一</WebTitle1><WebUrl1>http://portal.example/ad1</WebUrl1><WebTitle2>广告二</WebTitle2><WebUrl2>http://portal.example/ad2</WebUrl2></Soft></GetSoftResult>", action);
+    }
+
+    /// <summary>
+    /// Has the web stand-in serve text from stubs/data/file while action runs, then the shipped file again.
+    /// </summary>
+    public static void WithStandInData(string file, string text, Action action)
+    {
+        string path = Path.Combine(Root, "stubs", "data", file);
+        string shipped = File.ReadAllText(path);
+        File.WriteAllText(path, text);
         try
         {
             action();
         }
         finally
         {
-            File.WriteAllText(NoticeFile, shipped);
+            File.WriteAllText(path, shipped);
         }
     }
 
