@@ -570,7 +570,7 @@ namespace GetData
                 set { _saleQuantity90 = value; }
             }
             private string _taoqizuo;
-            public string String_0
+            public string taoqizuo
             {
                 get { return _taoqizuo; }
                 set { _taoqizuo = value; }
@@ -582,13 +582,13 @@ namespace GetData
                 set { _reCustomers90 = value; }
             }
             private string _tbrate;
-            public string String_1
+            public string tbrate
             {
                 get { return _tbrate; }
                 set { _tbrate = value; }
             }
             private string _youjincha;
-            public string String_2
+            public string youjincha
             {
                 get { return _youjincha; }
                 set { _youjincha = value; }
@@ -699,9 +699,6 @@ namespace GetData
         {  
 
 
-            var s12 = DateTime.Parse("2015-01-01");
-
-
             string _homepage = "http://shoucang.taobao.com/shop_gallery_n.htm?spm=a1z0k.7628869.1998352129.d4920066.uVwA1B&tab=4&cat=4&id=36308341&t=1424082251915&sellerId=478182&morePageShowFilterTab=false";
 
             OneDriver od = new OneDriver(Browsers.IE);
@@ -713,36 +710,36 @@ namespace GetData
             // Captures the inner text of every title div in page order. Each captured text is
             // later escaped and put back into patterns, so the markup between the tags must match
             // again exactly, whitespace included.
-            MatchCollection m9888=Regex.Matches(pageSource, @"<div class=""title"">([\s\S]*?)</div>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            MatchCollection titles=Regex.Matches(pageSource, @"<div class=""title"">([\s\S]*?)</div>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-            MatchCollection m88 = Regex.Matches(pageSource, @"class=""gallery-album-title clearfix""([\s\S]*?)<li class=""gallery-album-title clearfix"">", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            MatchCollection albumTitles = Regex.Matches(pageSource, @"class=""gallery-album-title clearfix""([\s\S]*?)<li class=""gallery-album-title clearfix"">", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             // The last title has no title after it, so its section is bounded by the fixed marker
-            // text that follows it instead. With no title match there is no last section, and m89
-            // is that empty match list. Regex.Escape keeps brackets, dots and other
+            // text that follows it instead. With no title match there is no last section, and
+            // lastSections is that empty match list. Regex.Escape keeps brackets, dots and other
             // metacharacters in a title from being read as pattern syntax.
-            MatchCollection m89 = m9888.Count == 0 ? m9888 : Regex.Matches(pageSource, @"<div class=""title"">" + Regex.Escape(m9888[m9888.Count - 1].Groups[1].Value) + "</div>([\\s\\S]*?)继续浏览下一个店铺", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            MatchCollection lastSections = titles.Count == 0 ? titles : Regex.Matches(pageSource, @"<div class=""title"">" + Regex.Escape(titles[titles.Count - 1].Groups[1].Value) + "</div>([\\s\\S]*?)继续浏览下一个店铺", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
 
             // The lazy [\s\S]*? stops at the first </li> after the item marker, so each match is
             // one item's markup only while the item holds no nested list entries. [\s\S] is used
             // because '.' does not cross line breaks without Singleline.
-            MatchCollection m876 = Regex.Matches(pageSource, @"J_FavListItem g-gi-item fav-item([\s\S]*?)</li>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            MatchCollection favItems = Regex.Matches(pageSource, @"J_FavListItem g-gi-item fav-item([\s\S]*?)</li>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-            if (m876.Count > 0)
+            if (favItems.Count > 0)
             {
-                for (int i = 0; i < m876.Count; i++)
+                for (int i = 0; i < favItems.Count; i++)
                 {
                     // Only the first data-id attribute in an item's markup is taken as its id.
                     // Items without one are passed over.
-                    MatchCollection m77 = Regex.Matches(m876[i].Groups[1].Value, @"data-id=""([\s\S]*?)""", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-                    if (m77.Count > 0)
+                    MatchCollection dataIds = Regex.Matches(favItems[i].Groups[1].Value, @"data-id=""([\s\S]*?)""", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                    if (dataIds.Count > 0)
                     {
-                        string favId = m77[0].Groups[1].Value;
+                        string favId = dataIds[0].Groups[1].Value;
 
                         // Stops one short of the last title so that j + 1 is always a valid index.
-                        // The last title's section comes from m89 instead. With one title or none,
-                        // the loop body never runs.
-                        for (int j = 0; j < m9888.Count - 1; j++)
+                        // The last title's section comes from lastSections instead. With one title
+                        // or none, the loop body never runs.
+                        for (int j = 0; j < titles.Count - 1; j++)
                         {
                             // Takes the markup strictly between title j and title j + 1. The
                             // search runs over the whole page each time, so when two titles have
@@ -750,25 +747,25 @@ namespace GetData
                             // repeated for every item, so the cost grows as items × title pairs ×
                             // page length. For example, 40 items and 10 titles mean 40 × 9 = 360
                             // full-page scans.
-                            MatchCollection m444 = Regex.Matches(pageSource, @"<div class=""title"">" + Regex.Escape(m9888[j].Groups[1].Value) + "</div>([\\s\\S]*?)<div class=\"title\">" + Regex.Escape(m9888[j + 1].Groups[1].Value) + "</div>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                            MatchCollection sections = Regex.Matches(pageSource, @"<div class=""title"">" + Regex.Escape(titles[j].Groups[1].Value) + "</div>([\\s\\S]*?)<div class=\"title\">" + Regex.Escape(titles[j + 1].Groups[1].Value) + "</div>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-                            if (m444.Count > 0)
+                            if (sections.Count > 0)
                             {
-                                string sourcePiece444 = m444[0].Groups[1].Value;
+                                string section = sections[0].Groups[1].Value;
                                 // IndexOf gives -1 when the id text is not in this section, and
                                 // otherwise its position. It searches the raw markup, so any
                                 // occurrence of the text counts, not only a data-id attribute.
-                                int i222 = sourcePiece444.IndexOf(favId);
+                                int position = section.IndexOf(favId);
                             }
                         }
 
-                        // m89 is computed once before the loop and reused for every item. Its
-                        // Count is 0 when there is no title or the marker text does not follow
+                        // lastSections is computed once before the loop and reused for every item.
+                        // Its Count is 0 when there is no title or the marker text does not follow
                         // the last title.
-                        if (m89.Count > 0)
+                        if (lastSections.Count > 0)
                         {
-                            string sourcePiece222 = m89[0].Groups[1].Value;
-                            int i222 = sourcePiece222.IndexOf(favId);
+                            string lastSection = lastSections[0].Groups[1].Value;
+                            int position = lastSection.IndexOf(favId);
                         }
                     }
                 }
