@@ -28,7 +28,7 @@ namespace GetData
         LinkLabel linkLabel1;
         LinkLabel linkLabel2;
         private bool tabEnable;
-        private ThreadCollection<BaseThreadObject> hl;
+        private ThreadCollection<BaseThreadObject> threads;
         private GoToUrlDelegate goUrl;
         private PhantomJSDriver browser1;
         public CookieContainer allCookie;
@@ -62,7 +62,7 @@ namespace GetData
         public MainForm()
         {
             tabEnable = true;
-            hl = new ThreadCollection<BaseThreadObject>();
+            threads = new ThreadCollection<BaseThreadObject>();
             CategoryList2 = new List<CategoryInfo2>();
             CategoryList = new List<CategoryInfo>();
             thirdDrpData2 = new List<CategoryInfo2>();
@@ -79,7 +79,7 @@ namespace GetData
 
             txtSearch.Text = "连衣裙";
             goUrl = new GoToUrlDelegate(GoUrl);
-            hl.AddTextEvent += new AddTextDelegate(hl_AddTextEvent);
+            threads.AddTextEvent += new AddTextDelegate(threads_AddTextEvent);
             webBrowser2.Navigate("http://portal.example");
             btnCancle.Visible = false;
             btnCancle2.Visible = false;
@@ -121,18 +121,12 @@ namespace GetData
                 {
                     // The fields are reassigned on every node, so when the file holds several
                     // nodes the last one's titles and links win.
-                    foreach (System.Xml.XmlNode xn in xnl)
+                    foreach (System.Xml.XmlNode x in xnl)
                     {
-                        System.Windows.Forms.MethodInvoker a = null;
-                        System.Windows.Forms.MethodInvoker b = null;
-                        string Msg;
-                        string OpenUrl;
-                        var x = (System.Xml.XmlElement)xn;
-
                         string IsShowMsg = Convert.ToString(x.SelectSingleNode("IsShowMsg").InnerText);
-                        Msg = Convert.ToString(x.SelectSingleNode("Msg").InnerText);
+                        string Msg = Convert.ToString(x.SelectSingleNode("Msg").InnerText);
                         string IsOpenUrl = Convert.ToString(x.SelectSingleNode("IsOpenUrl").InnerText);
-                        OpenUrl = Convert.ToString(x.SelectSingleNode("OpenUrl").InnerText);
+                        string OpenUrl = Convert.ToString(x.SelectSingleNode("OpenUrl").InnerText);
                         string IsRun = Convert.ToString(x.SelectSingleNode("IsRun").InnerText);
                         // These fields are written on this worker thread and later read by the
                         // link click handlers on the UI thread.
@@ -148,16 +142,14 @@ namespace GetData
                             // that arrives before the window is created is skipped, not shown.
                             if (this.InvokeRequired)
                             {
-                                if (a == null) a = () => MessageBox.Show(Msg);
-                                this.Invoke(a);
+                                this.Invoke(new MethodInvoker(() => MessageBox.Show(Msg)));
                             }
                         }
                         if (IsOpenUrl == "True")
                         {
                             if (this.InvokeRequired)
                             {
-                                if (b == null) b = () => OpenInBrowser(OpenUrl);
-                                this.Invoke(b);
+                                this.Invoke(new MethodInvoker(() => OpenInBrowser(OpenUrl)));
                             }
                         }
                         // Any value other than "True", including an empty element, stops the
@@ -181,16 +173,13 @@ namespace GetData
                         {
                             if (this.InvokeRequired)
                             {
-                                MethodInvoker c = null;
-                                if (c == null)
-                                    c = () =>
-                                    {
-                                        linkLabel1.Visible = true;
-                                        linkLabel1.Text = WebTitle1;
-                                        linkLabel2.Visible = true;
-                                        linkLabel2.Text = WebTitle2;
-                                    };
-                                this.Invoke(c);
+                                this.Invoke(new MethodInvoker(() =>
+                                {
+                                    linkLabel1.Visible = true;
+                                    linkLabel1.Text = WebTitle1;
+                                    linkLabel2.Visible = true;
+                                    linkLabel2.Text = WebTitle2;
+                                }));
                             }
                         }
                     }
@@ -235,10 +224,10 @@ namespace GetData
         }
 
         /// <summary>
-        /// Raised by the worker threads in hl. UI changes go through Invoke. The MessageBox calls
+        /// Raised by the job's worker threads. UI changes go through Invoke. The MessageBox calls
         /// below run on the raising thread.
         /// </summary>
-        void hl_AddTextEvent(string msg, MsgType type, int threadNum)
+        void threads_AddTextEvent(string msg, MsgType type, int threadNum)
         {
             if (type == MsgType.finishOne)
             {
@@ -346,7 +335,7 @@ namespace GetData
         /// <param name="e"></param>
         private void btnCancle_Click(object sender, EventArgs e)
         {
-            hl.Stop();
+            threads.Stop();
         }
         /// <summary>
         /// 挖掘1按钮
@@ -385,22 +374,22 @@ namespace GetData
                 ThreadStart();
                 // Stop and Clear come before CreateObject, so the collection holds only the new
                 // job when Start runs.
-                hl.Stop();
-                hl.Clear();
+                threads.Stop();
+                threads.Clear();
                 // browser1 is still null unless tab 3 has been loaded, and allCookie is null until
                 // SetCookie runs. Both are passed as they are. The argument order differs from the
                 // CategoryThread and StyleThread calls.
-                hl.CreateObject(typeof(SearchThread), 1, new object[] { browser1, allCookie, txtSearch.Text, goUrl,1000 });
-                hl.Start();
+                threads.CreateObject(typeof(SearchThread), 1, new object[] { browser1, allCookie, txtSearch.Text, goUrl,1000 });
+                threads.Start();
             }
         }
         public void ContinueThread()
         {
-            hl.Resume();
+            threads.Resume();
         }
         public void SuspendThread()
         {
-            hl.Suspend();
+            threads.Suspend();
         }
         private void drpParent_MouseMove(object sender, MouseEventArgs e)
         {
@@ -434,20 +423,20 @@ namespace GetData
             // Headings, left blocks and right blocks are matched independently. The i-th cat-l and
             // the i-th cat-r block are both attached to the i-th h4 heading through ParentId = i +
             // 1.
-            MatchCollection Collection = Regex.Matches(source, "<h4>([\\s\\S]*?)</h4>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-            MatchCollection Collection2 = Regex.Matches(source, "<div class=\"cat-l\">([\\s\\S]*?)</ul>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-            MatchCollection Collection3 = Regex.Matches(source, "<div class=\"cat-r\">([\\s\\S]*?)</ul>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            MatchCollection headings = Regex.Matches(source, "<h4>([\\s\\S]*?)</h4>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            MatchCollection leftBlocks = Regex.Matches(source, "<div class=\"cat-l\">([\\s\\S]*?)</ul>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            MatchCollection rightBlocks = Regex.Matches(source, "<div class=\"cat-r\">([\\s\\S]*?)</ul>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             
             #region 第一级目录
-            if (Collection.Count > 0)
+            if (headings.Count > 0)
             {
-                for (int i = 0; i < Collection.Count; i++)
+                for (int i = 0; i < headings.Count; i++)
                 {
                     CategoryInfo model = new CategoryInfo();
                     // Top-level Ids are 1..n by position. Example: 3 headings give Ids 1, 2, 3.
                     model.Id = i + 1;
                     model.Link = "";
-                    model.Name = Collection[i].Groups[1].Value;
+                    model.Name = headings[i].Groups[1].Value;
                     model.ParentId = 0;
                     CategoryList.Add(model);
                 }
@@ -455,26 +444,26 @@ namespace GetData
             #endregion
 
             #region 第二级、第三级目录
-            if (Collection2.Count > 0)
+            if (leftBlocks.Count > 0)
             {
-                for (int i = 0; i < Collection2.Count; i++)
+                for (int i = 0; i < leftBlocks.Count; i++)
                 {
-                    MatchCollection m2_1 = Regex.Matches(Collection2[i].Groups[1].Value, "<h5 class=\"subtitle\">([\\s\\S]*?)</h5>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-                    // m2_2[j] is paired with m2_1[j] by index. Each subtitle needs a sublist at
-                    // the same position, or the indexer throws.
-                    MatchCollection m2_2 = Regex.Matches(Collection2[i].Groups[1].Value, "<div class=\"sublist\">([\\s\\S]*?)</div>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                    MatchCollection subtitles = Regex.Matches(leftBlocks[i].Groups[1].Value, "<h5 class=\"subtitle\">([\\s\\S]*?)</h5>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                    // sublists[j] is paired with subtitles[j] by index. Each subtitle needs a sublist
+                    // at the same position, or the indexer throws.
+                    MatchCollection sublists = Regex.Matches(leftBlocks[i].Groups[1].Value, "<div class=\"sublist\">([\\s\\S]*?)</div>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-                    if (m2_1.Count > 0)
+                    if (subtitles.Count > 0)
                     {
-                        for (int j = 0; j < m2_1.Count; j++)
+                        for (int j = 0; j < subtitles.Count; j++)
                         {
-                            MatchCollection m3_1 = Regex.Matches(m2_1[j].Groups[1].Value, "target=\"_blank\">([\\s\\S]*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-                            if (m3_1.Count > 0)
+                            MatchCollection subtitleNames = Regex.Matches(subtitles[j].Groups[1].Value, "target=\"_blank\">([\\s\\S]*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                            if (subtitleNames.Count > 0)
                             {
                                 CategoryInfo model = new CategoryInfo();
                                 model.ParentId = i + 1;
-                                model.Name = m3_1[0].Groups[1].Value;
-                                model.Link = m2_1[j].Groups[1].Value.Replace("<a href=\"", "").Replace("\" target=\"_blank\">", "").Replace("</a>", "");
+                                model.Name = subtitleNames[0].Groups[1].Value;
+                                model.Link = subtitles[j].Groups[1].Value.Replace("<a href=\"", "").Replace("\" target=\"_blank\">", "").Replace("</a>", "");
                                 // Ids continue from the list length. Example: after 3 headings,
                                 // the first subtitle gets Id 4, and its two links get Ids 5 and 6
                                 // with ParentId 4. This holds only if CategoryList was empty when
@@ -482,17 +471,17 @@ namespace GetData
                                 model.Id = CategoryList.Count + 1;
                                 CategoryList.Add(model);
 
-                                MatchCollection m4_1 = Regex.Matches(m2_2[j].Groups[1].Value, "<a href=\"([\\s\\S]*?)\" target=\"_blank\">", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                                MatchCollection hrefs = Regex.Matches(sublists[j].Groups[1].Value, "<a href=\"([\\s\\S]*?)\" target=\"_blank\">", RegexOptions.IgnoreCase | RegexOptions.Multiline);
                                 // Hrefs and link texts are matched separately and paired by k. The
                                 // two lists must line up one to one.
-                                MatchCollection m4_2 = Regex.Matches(m2_2[j].Groups[1].Value, "\" target=\"_blank\">([\\s\\S]*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                                MatchCollection linkTexts = Regex.Matches(sublists[j].Groups[1].Value, "\" target=\"_blank\">([\\s\\S]*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-                                for (int k = 0; k < m4_1.Count; k++)
+                                for (int k = 0; k < hrefs.Count; k++)
                                 {
                                     CategoryInfo model2 = new CategoryInfo();
                                     model2.ParentId = model.Id;
-                                    model2.Name = m4_2[k].Groups[1].Value;
-                                    model2.Link = m4_1[k].Groups[1].Value;
+                                    model2.Name = linkTexts[k].Groups[1].Value;
+                                    model2.Link = hrefs[k].Groups[1].Value;
                                     model2.Id = CategoryList.Count + 1;
                                     CategoryList.Add(model2);
                                 }
@@ -502,36 +491,36 @@ namespace GetData
                 }
             }
             // Right-hand blocks are read only when left-hand blocks were found too.
-            if (Collection2.Count > 0 && Collection3.Count > 0)
+            if (leftBlocks.Count > 0 && rightBlocks.Count > 0)
             {
-                for (int i = 0; i < Collection3.Count; i++)
+                for (int i = 0; i < rightBlocks.Count; i++)
                 {
-                    MatchCollection m2_1 = Regex.Matches(Collection3[i].Groups[1].Value, "<h5 class=\"subtitle\">([\\s\\S]*?)</h5>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-                    MatchCollection m2_2 = Regex.Matches(Collection3[i].Groups[1].Value, "<div class=\"sublist\">([\\s\\S]*?)</div>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                    MatchCollection subtitles = Regex.Matches(rightBlocks[i].Groups[1].Value, "<h5 class=\"subtitle\">([\\s\\S]*?)</h5>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                    MatchCollection sublists = Regex.Matches(rightBlocks[i].Groups[1].Value, "<div class=\"sublist\">([\\s\\S]*?)</div>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-                    if (m2_1.Count > 0)
+                    if (subtitles.Count > 0)
                     {
-                        for (int j = 0; j < m2_1.Count; j++)
+                        for (int j = 0; j < subtitles.Count; j++)
                         {
-                            MatchCollection m3_1 = Regex.Matches(m2_1[j].Groups[1].Value, "target=\"_blank\">([\\s\\S]*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-                            if (m3_1.Count > 0)
+                            MatchCollection subtitleNames = Regex.Matches(subtitles[j].Groups[1].Value, "target=\"_blank\">([\\s\\S]*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                            if (subtitleNames.Count > 0)
                             {
                                 CategoryInfo model = new CategoryInfo();
                                 model.ParentId = i + 1;
-                                model.Name = m3_1[0].Groups[1].Value;
-                                model.Link = m2_1[j].Groups[1].Value.Replace("<a href=\"", "").Replace("\" target=\"_blank\">", "").Replace("</a>", "");
+                                model.Name = subtitleNames[0].Groups[1].Value;
+                                model.Link = subtitles[j].Groups[1].Value.Replace("<a href=\"", "").Replace("\" target=\"_blank\">", "").Replace("</a>", "");
                                 model.Id = CategoryList.Count + 1;
                                 CategoryList.Add(model);
 
-                                MatchCollection m4_1 = Regex.Matches(m2_2[j].Groups[1].Value, "<a href=\"([\\s\\S]*?)\" target=\"_blank\">", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-                                MatchCollection m4_2 = Regex.Matches(m2_2[j].Groups[1].Value, "\" target=\"_blank\">([\\s\\S]*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                                MatchCollection hrefs = Regex.Matches(sublists[j].Groups[1].Value, "<a href=\"([\\s\\S]*?)\" target=\"_blank\">", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                                MatchCollection linkTexts = Regex.Matches(sublists[j].Groups[1].Value, "\" target=\"_blank\">([\\s\\S]*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-                                for (int k = 0; k < m4_1.Count; k++)
+                                for (int k = 0; k < hrefs.Count; k++)
                                 {
                                     CategoryInfo model2 = new CategoryInfo();
                                     model2.ParentId = model.Id;
-                                    model2.Name = m4_2[k].Groups[1].Value;
-                                    model2.Link = m4_1[k].Groups[1].Value;
+                                    model2.Name = linkTexts[k].Groups[1].Value;
+                                    model2.Link = hrefs[k].Groups[1].Value;
                                     model2.Id = CategoryList.Count + 1;
                                     CategoryList.Add(model2);
                                 }
@@ -588,7 +577,7 @@ namespace GetData
         /// <param name="e"></param>
         private void btnCancle2_Click(object sender, EventArgs e)
         {
-            hl.Stop();
+            threads.Stop();
         }
 
         private void btnStart2_Click(object sender, EventArgs e)
@@ -624,12 +613,12 @@ namespace GetData
                 }
                 ShowTip();
                 ThreadStart();
-                hl.Stop();
-                hl.Clear();
+                threads.Stop();
+                threads.Clear();
                 // CategoryThread takes the cookies first and the browser second, the reverse of
                 // SearchThread.
-                hl.CreateObject(typeof(CategoryThread), 1, new object[] { allCookie, browser1, cat, name2, name1, name3, goUrl ,1000});
-                hl.Start();
+                threads.CreateObject(typeof(CategoryThread), 1, new object[] { allCookie, browser1, cat, name2, name1, name3, goUrl ,1000});
+                threads.Start();
             }
         }
 
@@ -652,17 +641,17 @@ namespace GetData
                 browser1= new PhantomJSDriver(phantomJSDriverService);
             }
 
-            // Setting Url blocks this thread until the page load returns, which is why SartLoading
+            // Setting Url blocks this thread until the page load returns, which is why StartLoading
             // runs this off the UI thread.
             browser1.Url = "http://list.taobao.com/itemlist/style.htm?sk=5382&cat=0&viewIndex=1&as=0&spm=a217s.1199822.1998047356.40.NOsmHB&atype=b&style=grid&same_info=1&hma=1&isnew=2&tid=0&_input_charset=utf-8";
             string source = browser1.PageSource;
-            MatchCollection Collection = Regex.Matches(source, "<span class=\"cat \">([\\s\\S]*?)</span>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-            if (Collection.Count > 0)
+            MatchCollection catSpans = Regex.Matches(source, "<span class=\"cat \">([\\s\\S]*?)</span>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            if (catSpans.Count > 0)
             {
-                for (int i = 0; i < Collection.Count; i++)
+                for (int i = 0; i < catSpans.Count; i++)
                 {
-                    var nameC = Regex.Matches(Collection[i].Groups[1].Value, "href=\"#\">([\\s\\S]*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-                    var linkC = Regex.Matches(Collection[i].Groups[1].Value, "data-value=\"([\\s\\S]*?)\"", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                    var nameC = Regex.Matches(catSpans[i].Groups[1].Value, "href=\"#\">([\\s\\S]*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+                    var linkC = Regex.Matches(catSpans[i].Groups[1].Value, "data-value=\"([\\s\\S]*?)\"", RegexOptions.IgnoreCase | RegexOptions.Multiline);
                     var model = new CategoryInfo2();
                     // Id is positional; the bound value is Link, which stays null when a span has
                     // no data-value.
@@ -804,16 +793,16 @@ namespace GetData
                 btnCancle3.Visible = true;
                 ShowTip();
                 ThreadStart();
-                hl.Stop();
-                hl.Clear();
-                hl.CreateObject(typeof(StyleThread), 1, new object[] { allCookie, browser1, curId, name3, name1, name2, goUrl ,1000});
-                hl.Start();
+                threads.Stop();
+                threads.Clear();
+                threads.CreateObject(typeof(StyleThread), 1, new object[] { allCookie, browser1, curId, name3, name1, name2, goUrl ,1000});
+                threads.Start();
             }
         }
 
         private void btnCancle3_Click(object sender, EventArgs e)
         {
-            hl.Stop();
+            threads.Stop();
         }
         private void MainForm_Resize(object sender, EventArgs e)
         {
@@ -827,7 +816,7 @@ namespace GetData
         /// Runs on its own thread started from tabControl1_SelectedIndexChanged. The three lists
         /// and the start button stay disabled, as set in the designer, until EndLoading.
         /// </summary>
-        public void SartLoading()
+        public void StartLoading()
         {
             this.Invoke(new MethodInvoker(() =>
             {
@@ -947,7 +936,7 @@ namespace GetData
             if (hasClose == false)
             {
                 hasClose = true;
-                hl.Stop();
+                threads.Stop();
                 KillJs();
             }
         }
@@ -1027,7 +1016,7 @@ namespace GetData
                 if (drpParent1.Items.Count == 0 && !loading2)
                 {
                     loading2 = true;
-                    new Thread(new ThreadStart(SartLoading)).Start();
+                    new Thread(new ThreadStart(StartLoading)).Start();
                 }
             }
         }
