@@ -197,7 +197,7 @@ namespace GetData
                                 // the other 11 fill tickerValues in page order, indexes 0 to 10.
                                 string[] tickerValues = new string[11];
                                 int tickerIndex = 0;
-                                string[] sd;
+                                string[] cellParts;
                                 for (int i = 0; i < 14; i++)
                                 {
                                     if (i != 6 && i != 7 && i != 10)
@@ -207,17 +207,17 @@ namespace GetData
                                         // fixed slot. The number cells drop their thousands
                                         // separators first and are not split on ',', so the
                                         // whole number is kept.
-                                        sd = (i == 0 || i == 1) ? tickerValues[tickerIndex].Split('>', '<', ',') : tickerValues[tickerIndex].Replace(",", "").Split('>', '<');
+                                        cellParts = (i == 0 || i == 1) ? tickerValues[tickerIndex].Split('>', '<', ',') : tickerValues[tickerIndex].Replace(",", "").Split('>', '<');
                                         if (i == 0 || i == 1)
                                         {
                                             // The first two cells carry an extra tag around their
                                             // text, which pushes the value one slot further than
                                             // in the other cells.
-                                            tickerValues[tickerIndex++] = sd[3];
+                                            tickerValues[tickerIndex++] = cellParts[3];
                                         }
                                         else
                                         {
-                                            tickerValues[tickerIndex++] = sd[2];
+                                            tickerValues[tickerIndex++] = cellParts[2];
                                         }
                                     }
                                     else
@@ -277,11 +277,10 @@ namespace GetData
                                 tickerAllData += tickerValues[8];
 
                                 //Write Data
-                                Encoding utf8 = Encoding.Default;
                                 // The file is opened in append mode, so running the same date
                                 // twice writes that day's line twice. TickerFilePath rejects any
                                 // name that would resolve outside the destination folder.
-                                StreamWriter csv_write = new StreamWriter(TickerFilePath(tickerName), true, utf8);
+                                StreamWriter csv_write = new StreamWriter(TickerFilePath(tickerName), true, Encoding.Default);
 
                                 csv_write.WriteLine(tickerAllData);
                                 csv_write.Close();
@@ -469,8 +468,7 @@ namespace GetData
                     }
 
                     //Write Data
-                    Encoding utf8 = Encoding.Default;
-                    StreamWriter csv_write = new StreamWriter(TickerFilePath(tickerName), true, utf8);
+                    StreamWriter csv_write = new StreamWriter(TickerFilePath(tickerName), true, Encoding.Default);
 
                     csv_write.WriteLine(tickerAllData);
                     csv_write.Close();
@@ -554,7 +552,7 @@ namespace GetData
         {
             if (openXLSFile.ShowDialog() == DialogResult.OK)
             {
-                txtOpen.Text = openXLSFile.FileName.ToString();
+                txtOpen.Text = openXLSFile.FileName;
             }
         }
 
