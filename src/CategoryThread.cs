@@ -12,8 +12,8 @@ namespace GetData
         private readonly CookieContainer cookies;
         private readonly string link;
 
-        public CategoryThread(CookieContainer cookies, PhantomJSDriver browser, string cat, string name2, string name1, string name3, GoToUrlDelegate goUrl, int milliontimes)
-            : base("真爆款", MsgType.finish2, name1 + ">" + name2 + ">" + name3, milliontimes)
+        public CategoryThread(CookieContainer cookies, PhantomJSDriver browser, string cat, string name2, string name1, string name3, GoToUrlDelegate goUrl, int milliseconds)
+            : base("真爆款", MsgType.finish2, name1 + ">" + name2 + ">" + name3, milliseconds)
         {
             this.cookies = cookies;
             this.link = cat;

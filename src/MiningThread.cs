@@ -20,8 +20,8 @@ namespace GetData
         private int found;
         private int finished;
 
-        protected MiningThread(string name, MsgType finishType, string category, int milliontimes)
-            : base(null, name, milliontimes)
+        protected MiningThread(string name, MsgType finishType, string category, int milliseconds)
+            : base(null, name, milliseconds)
         {
             this.finishType = finishType;
             this.category = category;

@@ -13,8 +13,8 @@ namespace GetData
         private readonly CookieContainer cookies;
         private readonly string keyword;
 
-        public SearchThread(PhantomJSDriver browser, CookieContainer cookies, string keyword, GoToUrlDelegate goUrl, int milliontimes)
-            : base("潜力款", MsgType.finish1, keyword, milliontimes)
+        public SearchThread(PhantomJSDriver browser, CookieContainer cookies, string keyword, GoToUrlDelegate goUrl, int milliseconds)
+            : base("潜力款", MsgType.finish1, keyword, milliseconds)
         {
             this.cookies = cookies;
             this.keyword = keyword;

@@ -13,8 +13,8 @@ namespace GetData
         private readonly PhantomJSDriver browser;
         private readonly string link;
 
-        public StyleThread(CookieContainer cookies, PhantomJSDriver browser, string curId, string name3, string name1, string name2, GoToUrlDelegate goUrl, int milliontimes)
-            : base("特色款", MsgType.finish3, name1 + ">" + name2 + ">" + name3, milliontimes)
+        public StyleThread(CookieContainer cookies, PhantomJSDriver browser, string curId, string name3, string name1, string name2, GoToUrlDelegate goUrl, int milliseconds)
+            : base("特色款", MsgType.finish3, name1 + ">" + name2 + ">" + name3, milliseconds)
         {
             this.browser = browser;
             this.link = curId;

@@ -10,7 +10,7 @@ public class ThreadToolkitTests
         public static readonly List<Counter> Created = new List<Counter>();
         public int Runs;
 
-        public Counter(int milliontimes) : base(null, "counter", milliontimes)
+        public Counter(int milliseconds) : base(null, "counter", milliseconds)
         {
             Created.Add(this);
         }

@@ -25,20 +25,20 @@ namespace ThreadToolkit
     public delegate void ThreadHandle();
 
     /// <summary>
-    /// A background thread that raises ThreadEvent again and again, milliontimes ms apart, until
-    /// stopped. Suspend and resume pause it between runs.
+    /// A background thread that raises ThreadEvent again and again, the given milliseconds apart,
+    /// until stopped. Suspend and resume pause it between runs.
     /// </summary>
     public class BaseThread
     {
-        private readonly int _milliontimes;
+        private readonly int _milliseconds;
         private readonly ManualResetEvent _running = new ManualResetEvent(true);
         private readonly ManualResetEvent _stopped = new ManualResetEvent(false);
 
         public event ThreadHandle ThreadEvent;
 
-        public BaseThread(int milliontimes)
+        public BaseThread(int milliseconds)
         {
-            _milliontimes = milliontimes;
+            _milliseconds = milliseconds;
         }
 
         public void StartThread()
@@ -82,7 +82,7 @@ namespace ThreadToolkit
                 {
                     ThreadEvent();
                 }
-                if (_stopped.WaitOne(_milliontimes))
+                if (_stopped.WaitOne(_milliseconds))
                 {
                     return;
                 }

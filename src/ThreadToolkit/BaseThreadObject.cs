@@ -64,10 +64,10 @@ namespace ThreadToolkit
 
         }
 
-        public BaseThreadObject(string connectionStr, string name, int milliontimes)
+        public BaseThreadObject(string connectionStr, string name, int milliseconds)
         {
             this.TaskName = name;
-            m_Thread = new BaseThread(milliontimes);
+            m_Thread = new BaseThread(milliseconds);
             this.m_Thread.ThreadEvent += new ThreadHandle(m_Thread_ThreadEvent);
         }
 
