@@ -207,16 +207,17 @@ namespace GetData
                                         // fixed slot. The number cells drop their thousands
                                         // separators first and are not split on ',', so the
                                         // whole number is kept.
-                                        cellParts = (i == 0 || i == 1) ? tickerValues[tickerIndex].Split('>', '<', ',') : tickerValues[tickerIndex].Replace(",", "").Split('>', '<');
                                         if (i == 0 || i == 1)
                                         {
                                             // The first two cells carry an extra tag around their
                                             // text, which pushes the value one slot further than
                                             // in the other cells.
+                                            cellParts = tickerValues[tickerIndex].Split('>', '<', ',');
                                             tickerValues[tickerIndex++] = cellParts[3];
                                         }
                                         else
                                         {
+                                            cellParts = tickerValues[tickerIndex].Replace(",", "").Split('>', '<');
                                             tickerValues[tickerIndex++] = cellParts[2];
                                         }
                                     }
