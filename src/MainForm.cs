@@ -946,10 +946,7 @@ namespace GetData
             Process[] processes = Process.GetProcessesByName("phantomjs");
             foreach (Process process in processes)
             {
-                if (process.ProcessName == "phantomjs")
-                {
-                    process.Kill();
-                }
+                process.Kill();
             }
         }
 
